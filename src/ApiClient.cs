@@ -116,14 +116,14 @@ namespace Calbedex.ShardDiscoveryService
         /// <param name="sync">Whether to perform a sync rather than just a registration.</param>
         /// <returns>Success</returns>
         /// <exception cref="Calbedex.ShardDiscoveryService.ApiException">Given shard not registered.</exception>
-        System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CompanyInfo>> UpdateCompaniesAsync(string sid, bool? sync, System.Collections.Generic.IEnumerable<CompanyInfo> project);
+        System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CompanyInfo>> UpdateCompaniesAsync(string sid, bool? sync, System.Collections.Generic.IEnumerable<CompanyInfo> companies);
         
         /// <summary>Registers new companies for a shard. Alternatively (with sync=true), performs a sync of companies for a shard, replacing all existing registrations.</summary>
         /// <param name="sid">The shard's id</param>
         /// <param name="sync">Whether to perform a sync rather than just a registration.</param>
         /// <returns>Success</returns>
         /// <exception cref="Calbedex.ShardDiscoveryService.ApiException">Given shard not registered.</exception>
-        System.Collections.Generic.ICollection<CompanyInfo> UpdateCompanies(string sid, bool? sync, System.Collections.Generic.IEnumerable<CompanyInfo> project);
+        System.Collections.Generic.ICollection<CompanyInfo> UpdateCompanies(string sid, bool? sync, System.Collections.Generic.IEnumerable<CompanyInfo> companies);
         
         /// <summary>Registers new companies for a shard. Alternatively (with sync=true), performs a sync of companies for a shard, replacing all existing registrations.</summary>
         /// <param name="sid">The shard's id</param>
@@ -131,7 +131,7 @@ namespace Calbedex.ShardDiscoveryService
         /// <returns>Success</returns>
         /// <exception cref="Calbedex.ShardDiscoveryService.ApiException">Given shard not registered.</exception>
         /// <param name="cancellationToken">A cancellation token that can be used by other objects or threads to receive notice of cancellation.</param>
-        System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CompanyInfo>> UpdateCompaniesAsync(string sid, bool? sync, System.Collections.Generic.IEnumerable<CompanyInfo> project, System.Threading.CancellationToken cancellationToken);
+        System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CompanyInfo>> UpdateCompaniesAsync(string sid, bool? sync, System.Collections.Generic.IEnumerable<CompanyInfo> companies, System.Threading.CancellationToken cancellationToken);
 
         /// <summary>Returns the shard registered for a given company.</summary>
         /// <param name="cid">The companies's id</param>

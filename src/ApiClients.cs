@@ -82,10 +82,10 @@ namespace Calbedex.ShardDiscoveryService
         public System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CompanyInfo>> GetCompaniesAsync(string sid, System.Threading.CancellationToken cancellationToken)
             => GetRegistrationsAsync<CompanyInfo>(sid, "companies", cancellationToken);
 
-        public System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CompanyInfo>> UpdateCompaniesAsync(string sid, bool? sync, System.Collections.Generic.IEnumerable<CompanyInfo> project) => UpdateCompaniesAsync(sid, sync, project, System.Threading.CancellationToken.None);
-        public System.Collections.Generic.ICollection<CompanyInfo> UpdateCompanies(string sid, bool? sync, System.Collections.Generic.IEnumerable<CompanyInfo> project) => UpdateCompaniesAsync(sid, sync, project, System.Threading.CancellationToken.None).GetAwaiter().GetResult();
-        public System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CompanyInfo>> UpdateCompaniesAsync(string sid, bool? sync, System.Collections.Generic.IEnumerable<CompanyInfo> project, System.Threading.CancellationToken cancellationToken)
-            => UpdateRegistrationsAsync(sid, "companies", sync, project, cancellationToken);
+        public System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CompanyInfo>> UpdateCompaniesAsync(string sid, bool? sync, System.Collections.Generic.IEnumerable<CompanyInfo> companies) => UpdateCompaniesAsync(sid, sync, companies, System.Threading.CancellationToken.None);
+        public System.Collections.Generic.ICollection<CompanyInfo> UpdateCompanies(string sid, bool? sync, System.Collections.Generic.IEnumerable<CompanyInfo> companies) => UpdateCompaniesAsync(sid, sync, companies, System.Threading.CancellationToken.None).GetAwaiter().GetResult();
+        public System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CompanyInfo>> UpdateCompaniesAsync(string sid, bool? sync, System.Collections.Generic.IEnumerable<CompanyInfo> companies, System.Threading.CancellationToken cancellationToken)
+            => UpdateRegistrationsAsync(sid, "companies", sync, companies, cancellationToken);
 
         public System.Threading.Tasks.Task<ShardInfo> GetShardForCompanyAsync(string cid) => GetShardForCompanyAsync(cid, System.Threading.CancellationToken.None);
         public ShardInfo GetShardForCompany(string cid) => GetShardForCompanyAsync(cid, System.Threading.CancellationToken.None).GetAwaiter().GetResult();
